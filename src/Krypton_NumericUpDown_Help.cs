@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace BelreTro
 {
     /// <summary>
-    /// Numeric box with a help button; the hover tooltip text comes from TipMessage and is only
-    /// applied when the control is resized.
+    /// Numeric box with a help button; the hover tooltip text comes from TipMessage and is
+    /// applied when TipMessage is set or the control is resized.
     /// </summary>
     public class Krypton_NumericUpDown_Help : ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown
     {
@@ -26,7 +26,7 @@ namespace BelreTro
             set
             {
                 _TipMessage = value;
-                this.Refresh();
+                this.OnResize(System.EventArgs.Empty);
             }
         }
         private string _TipMessage = string.Empty;
@@ -70,8 +70,6 @@ namespace BelreTro
                 this.ttpSettings.ShowAlways = true;
                 this.ttpSettings.IsBalloon = true;
                 string _Message = this._TipMessage;
-                // Setting TipMessage alone does not update the tooltip, since Refresh only
-                // repaints; the text is picked up on the next resize.
                 this.ttpSettings.SetToolTip(this, _Message);
             }
             // Invalidate runs whether or not a tooltip was set.

@@ -47,7 +47,7 @@ namespace BelreTro
             set
             {
                 _TipMessage = value;
-                this.Refresh();
+                this.OnResize(System.EventArgs.Empty);
             }
         }
         private string _TipMessage = string.Empty;
