@@ -69,8 +69,7 @@ namespace BelreTro
                 this.ttpSettings.ReshowDelay = 200;
                 this.ttpSettings.ShowAlways = true;
                 this.ttpSettings.IsBalloon = true;
-                string _Message = this._TipMessage;
-                this.ttpSettings.SetToolTip(this, _Message);
+                this.ttpSettings.SetToolTip(this, this._TipMessage);
             }
             // Invalidate runs whether or not a tooltip was set.
             this.Invalidate();

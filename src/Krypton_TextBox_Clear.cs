@@ -75,8 +75,7 @@ namespace BelreTro
             _ttpSettings.ReshowDelay = 200;
             _ttpSettings.ShowAlways = true;
             _ttpSettings.IsBalloon = true;
-            string _Message = "清空内容";
-            _ttpSettings.SetToolTip(this, _Message);
+            _ttpSettings.SetToolTip(this, "清空内容");
         }
         protected override void OnResize(System.EventArgs e)
         {
@@ -91,8 +90,7 @@ namespace BelreTro
                 this.ttpSettings.ReshowDelay = 200;
                 this.ttpSettings.ShowAlways = true;
                 this.ttpSettings.IsBalloon = true;
-                string _Message = this._TipMessage;
-                this.ttpSettings.SetToolTip(this, _Message);
+                this.ttpSettings.SetToolTip(this, this._TipMessage);
             }
             this.Invalidate();
         }
