@@ -11,7 +11,7 @@ namespace BelreTro
     public class Krypton_TextBox_Search : ComponentFactory.Krypton.Toolkit.KryptonTextBox
     {
 
-        ComponentFactory.Krypton.Toolkit.ButtonSpecAny btnClear = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+        ComponentFactory.Krypton.Toolkit.ButtonSpecAny btnSearch = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
         /// <summary>
         /// 判断是否为空的提示。
         /// </summary>
@@ -36,13 +36,13 @@ namespace BelreTro
 
         public Krypton_TextBox_Search()
         {
-            this.btnClear.Image = global::BelreTro.Properties.Resources.search_minus;
-            this.btnClear.Style = ComponentFactory.Krypton.Toolkit.PaletteButtonStyle.InputControl;
-            this.btnClear.Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.Close;
+            this.btnSearch.Image = global::BelreTro.Properties.Resources.search_minus;
+            this.btnSearch.Style = ComponentFactory.Krypton.Toolkit.PaletteButtonStyle.InputControl;
+            this.btnSearch.Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.Close;
             // This is the same UniqueName used by the clear button in Krypton_TextBox_Clear.
-            this.btnClear.UniqueName = "24778307B8B24E11848DD784B9E56557";
-            this.btnClear.Click += new System.EventHandler(btnMajor_cd_Clear_Click);
-            this.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecAny[] { this.btnClear });
+            this.btnSearch.UniqueName = "24778307B8B24E11848DD784B9E56557";
+            this.btnSearch.Click += new System.EventHandler(btnMajor_cd_Clear_Click);
+            this.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecAny[] { this.btnSearch });
             this.Size = new System.Drawing.Size(181, 26);
             this.StateCommon.Border.DrawBorders = ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right;
             this.StateCommon.Content.Padding = new System.Windows.Forms.Padding(4);
